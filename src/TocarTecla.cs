@@ -29,9 +29,9 @@ public class TocarTecla : MonoBehaviour {
 				
 						
 						// The boton4 object is looked up by tag once and cached; A hides it and S
-						// shows it again.
+						// shows it again. Once hidden, a lookup finds nothing.
 						if (botonH == null) botonH = GameObject.FindWithTag("boton4");
-						botonH.active = false;
+						if (botonH != null) botonH.active = false;
 
 
 				}
