@@ -177,7 +177,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum KeyCode { None = 0, A = 97, C = 99, D = 100, S = 115 }
+	public enum KeyCode { A = 97, C = 99, D = 100, S = 115 }
 
 	public static class Input {
 		/// <summary>
