@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Runs the ten three-key sequences from Update. lamao picks the sequence, the three flags track
+/// Runs the ten three-key sequences from Update. secuenciaActual picks the sequence, the three flags track
 /// which slot is next, acierta counts hits and cuenta holds the percentage score shown in the text
 /// and the gauge.
 /// </summary>
@@ -39,7 +39,7 @@ public class Botonez0r : MonoBehaviour {
 	/// After sequence 10 finishes this becomes 11, which matches no case, so every later key press
 	/// is ignored.
 	/// </summary>
-	private int lamao=1;  // Número de la secuencia actual, de 1 a 10
+	private int secuenciaActual=1;  // Número de la secuencia actual, de 1 a 10
 
 	void Start(){
 		// contenedorAudio must carry an audios component. Start runs before the first Update, but
@@ -67,7 +67,7 @@ public class Botonez0r : MonoBehaviour {
 		// Sequence n uses tags boton(3n-2) to boton(3n); for example sequence 4 uses boton10,
 		// boton11 and boton12. Finishing sequence n hides its three keys and shows the three of
 		// sequence n+1.
-		switch (lamao) {
+		switch (secuenciaActual) {
 
 		// CASO 1: a, s, d
 		case 1:
@@ -113,11 +113,11 @@ public class Botonez0r : MonoBehaviour {
 
 
 
-			// Clearing the flags is what lets the next case start at its first slot. lamao takes
+			// Clearing the flags is what lets the next case start at its first slot. secuenciaActual takes
 			// effect only on the next frame, because this frame's switch has already chosen its
 			// case.
 			primero = segundo = tercero = false;
-			lamao = 2;
+			secuenciaActual = 2;
 
 			// acierta is 3 only when every slot got its expected key. It must be read here, before
 			// it is cleared below.
@@ -262,7 +262,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 3;
+				secuenciaActual = 3;
 
 				if(acierta == 3)
 				{
@@ -383,7 +383,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 4;
+				secuenciaActual = 4;
 
 				if (acierta == 3) {
 					cuenta += 10f;
@@ -501,7 +501,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 5;
+				secuenciaActual = 5;
 
 				if (acierta == 3) {
 					cuenta += 10f;
@@ -620,7 +620,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 6;
+				secuenciaActual = 6;
 
 				if (acierta == 3) {
 					cuenta += 10f;
@@ -744,7 +744,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 7;
+				secuenciaActual = 7;
 
 				if (acierta == 3) {
 					cuenta += 10f;
@@ -862,7 +862,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 8;
+				secuenciaActual = 8;
 
 				if (acierta == 3) {
 					cuenta += 10f;
@@ -980,7 +980,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 9;
+				secuenciaActual = 9;
 
 				if (acierta == 3) {
 					cuenta += 10f;
@@ -1098,7 +1098,7 @@ public class Botonez0r : MonoBehaviour {
 
 
 				primero = segundo = tercero = false;
-				lamao = 10;
+				secuenciaActual = 10;
 
 				if (acierta == 3) {
 					cuenta += 10f;
@@ -1210,7 +1210,7 @@ public class Botonez0r : MonoBehaviour {
 
 				primero = segundo = tercero = false;
 				// 11 has no case, so from here on Update only refreshes the gauge.
-				lamao = 11;
+				secuenciaActual = 11;
 
 				if (acierta == 3) {
 					cuenta += 10f;
